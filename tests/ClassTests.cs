@@ -29,9 +29,9 @@ namespace tpminfo.Tests
             Assert.Equal("", ClassInstances.getConcurrentApps());
 
             // A copy of sleep named after this process stands in for a second copy of the program.
-            var name = Process.GetCurrentProcess().ProcessName;
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tpminfo-instance-" + Process.GetCurrentProcess().Id));
-            var copy = Path.Combine(dir.FullName, name);
+            var current = Process.GetCurrentProcess();
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tpminfo-instance-" + current.Id));
+            var copy = Path.Combine(dir.FullName, current.ProcessName);
             File.Copy("/bin/sleep", copy, true);
             using (var other = Process.Start(copy, "30"))
             {

@@ -58,6 +58,7 @@ namespace tpminfo.Tests
                 Assert.Equal("TPM 2.0 | Windows 11 compatible", result(form));
             }
         }
+
         [Fact]
         public void Detection_ShowsEachTpmState()
         {
