@@ -322,8 +322,13 @@ namespace tpminfo
                 // the error state.
                 showTpmInfo();
 
-                SoundPlayer simpleSound = new SoundPlayer(Properties.Resources.actiontick);
-                simpleSound.Play();
+                // Load reads the whole stream now, so both can be disposed while the tick plays.
+                using (var tickStream = Properties.Resources.actiontick)
+                using (SoundPlayer simpleSound = new SoundPlayer(tickStream))
+                {
+                    simpleSound.Load();
+                    simpleSound.Play();
+                }
             }
             catch
             {
